@@ -5,6 +5,7 @@ namespace QuaveNia
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
     using System;
+    using System.Threading;
     
     
     /// <summary>
@@ -61,6 +62,17 @@ namespace QuaveNia
         BlockField GetField([In()] [MarshalAs(UnmanagedType.I4)] int Index);
     }
     
+    /// <summary>
+    /// GetField hands back the component's field object, reached late-bound through IDispatch.
+    /// The interface has no members of its own, so its id is IDispatch's.
+    /// </summary>
+    [GuidAttribute("00020400-0000-0000-C000-000000000046")]
+    [ComImport()]
+    [InterfaceTypeAttribute(((short)(2)))]
+    public interface BlockField
+    {
+    }
+    
     [TypeLibTypeAttribute(((short)(4096)))]
     [GuidAttribute("9D5C40F4-E0A9-4032-AA26-04054F8C3D82")]
     [ComImport()]
@@ -91,6 +103,17 @@ namespace QuaveNia
         [DispIdAttribute(14)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         bool Reset();
+    }
+    
+    /// <summary>
+    /// Each coclass interface carries the Guid of its default interface, and CoClass names the
+    /// class that new creates for it.
+    /// </summary>
+    [GuidAttribute("E944219D-60B3-4031-96F6-F30AE8EE7AB1")]
+    [CoClassAttribute(typeof(IRfTagEventClass))]
+    [ComImport()]
+    public interface IRfTagEvent : IIRfTagEvent
+    {
     }
     
     /// <summary>
@@ -126,6 +149,13 @@ namespace QuaveNia
         [DispIdAttribute(5)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool SetError(enumErrorCode code, [MarshalAs(UnmanagedType.Struct)] object item, [MarshalAs(UnmanagedType.Struct)] ref object Value);
+    }
+    
+    [GuidAttribute("62714E2F-1F07-40FE-AEFF-0A18E6D88E6E")]
+    [CoClassAttribute(typeof(RfTagBlockClass))]
+    [ComImport()]
+    public interface RfTagBlock : IITagBlock
+    {
     }
     
     /// <summary>
@@ -167,6 +197,13 @@ namespace QuaveNia
         [return: MarshalAsAttribute(UnmanagedType.Interface)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern BlockField GetField([In()] [MarshalAs(UnmanagedType.I4)] int Index);
+    }
+    
+    [GuidAttribute("19889854-F666-4034-93B2-C6FD03219526")]
+    [CoClassAttribute(typeof(RfTagClass))]
+    [ComImport()]
+    public interface RfTag : IIRfTag, IIRfTagEvent_Event
+    {
     }
     
     /// <summary>
@@ -294,6 +331,87 @@ namespace QuaveNia
         [return: MarshalAsAttribute(UnmanagedType.BStr)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern string GetLinkedObjectInfo([MarshalAs(UnmanagedType.Struct)] object item, [MarshalAs(UnmanagedType.BStr)] string format);
+        
+        public virtual extern event IIRfTagEvent_GetDataSourceDescEventHandler GetDataSourceDesc;
+        
+        public virtual extern event IIRfTagEvent_GetDataSourceValueEventHandler GetDataSourceValue;
+        
+        public virtual extern event IIRfTagEvent_GetSystemInfoEventHandler GetSystemInfo;
+        
+        public virtual extern event IIRfTagEvent_SetDataSourceValueEventHandler SetDataSourceValue;
+        
+        public virtual extern event IIRfTagEvent_SetErrorEventHandler SetError;
+    }
+    
+    /// <summary>
+    /// The events hand += and -= to the add_ and remove_ methods of the other half.
+    /// </summary>
+    internal sealed partial class IIRfTagEvent_EventProvider
+    {
+        
+        event IIRfTagEvent_GetDataSourceDescEventHandler IIRfTagEvent_Event.GetDataSourceDesc
+        {
+            add { this.add_GetDataSourceDesc(value); }
+            remove { this.remove_GetDataSourceDesc(value); }
+        }
+        
+        event IIRfTagEvent_GetDataSourceValueEventHandler IIRfTagEvent_Event.GetDataSourceValue
+        {
+            add { this.add_GetDataSourceValue(value); }
+            remove { this.remove_GetDataSourceValue(value); }
+        }
+        
+        event IIRfTagEvent_GetSystemInfoEventHandler IIRfTagEvent_Event.GetSystemInfo
+        {
+            add { this.add_GetSystemInfo(value); }
+            remove { this.remove_GetSystemInfo(value); }
+        }
+        
+        event IIRfTagEvent_SetDataSourceValueEventHandler IIRfTagEvent_Event.SetDataSourceValue
+        {
+            add { this.add_SetDataSourceValue(value); }
+            remove { this.remove_SetDataSourceValue(value); }
+        }
+        
+        event IIRfTagEvent_SetErrorEventHandler IIRfTagEvent_Event.SetError
+        {
+            add { this.add_SetError(value); }
+            remove { this.remove_SetError(value); }
+        }
+        
+        /// <summary>
+        /// Dispose calls this. Every sink still listed is unadvised, and the connection point is
+        /// released and both fields are nulled as after the last remove_, so a later add_ call
+        /// runs Init again.
+        /// </summary>
+        public void Finalize()
+        {
+            Monitor.Enter(this);
+            try
+            {
+                if (this.m_ConnectionPoint != null)
+                {
+                    foreach (IIRfTagEvent_SinkHelper helper in this.m_aEventSinkHelpers)
+                    {
+                        this.m_ConnectionPoint.Unadvise(helper.m_dwCookie);
+                    }
+                    Marshal.ReleaseComObject(this.m_ConnectionPoint);
+                    this.m_ConnectionPoint = null;
+                    this.m_aEventSinkHelpers = null;
+                }
+            }
+            finally
+            {
+                Monitor.Exit(this);
+            }
+        }
+    }
+    
+    [GuidAttribute("9D5C40F4-E0A9-4032-AA26-04054F8C3D82")]
+    [CoClassAttribute(typeof(RfTagPropertyClass))]
+    [ComImport()]
+    public interface RfTagProperty : IITagProperty
+    {
     }
     
     /// <summary>
@@ -326,6 +444,13 @@ namespace QuaveNia
         [DispIdAttribute(14)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         public virtual extern bool Reset();
+    }
+    
+    [GuidAttribute("FCBCDB59-C2A5-4420-8579-083055AE9798")]
+    [CoClassAttribute(typeof(RfTagsClass))]
+    [ComImport()]
+    public interface RfTags : IIRfTags
+    {
     }
     
     /// <summary>
@@ -654,6 +779,18 @@ namespace QuaveNia
     /// ShowDialog and EndDialog take these values. None is 0, which is also the default for an
     /// unset field.
     /// </summary>
+    /// <summary>
+    /// The component's tag and property ids are not in these files, so these two enums declare
+    /// no members: a caller casts the component's number, which crosses COM as an int.
+    /// </summary>
+    public enum enumRfTagID
+    {
+    }
+    
+    public enum enumRfTagPropertyID
+    {
+    }
+    
     public enum enumRfTagDlg
     {
         

@@ -554,6 +554,20 @@ namespace QuaveNia
     public delegate bool IIRfTagEvent_SetErrorEventHandler(enumErrorCode code, [MarshalAs(UnmanagedType.Struct)] object item, [MarshalAs(UnmanagedType.Struct)] ref object Value);
 
     /// <summary>
+    /// The .NET side of IIRfTagEvent: each callback is an event. The runtime reads this attribute
+    /// to create one IIRfTagEvent_EventProvider per tag and hands += and -= to it.
+    /// </summary>
+    [ComEventInterface(typeof(IIRfTagEvent), typeof(IIRfTagEvent_EventProvider)), ComVisible(false)]
+    public interface IIRfTagEvent_Event
+    {
+        event IIRfTagEvent_GetDataSourceDescEventHandler GetDataSourceDesc;
+        event IIRfTagEvent_GetDataSourceValueEventHandler GetDataSourceValue;
+        event IIRfTagEvent_GetSystemInfoEventHandler GetSystemInfo;
+        event IIRfTagEvent_SetDataSourceValueEventHandler SetDataSourceValue;
+        event IIRfTagEvent_SetErrorEventHandler SetError;
+    }
+
+    /// <summary>
     /// This is the factory interface. It names a tag type, creates a new tag of that type, or
     /// builds one from a stream passed as IUnknown.
     /// </summary>
