@@ -248,7 +248,7 @@ namespace QuaveNia
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers?.Count ?? 0;
                 for (int i = 0; i < count; i++)
                 {
                     IIRfTagEvent_SinkHelper helper = (IIRfTagEvent_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -285,7 +285,7 @@ namespace QuaveNia
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers?.Count ?? 0;
                 for (int i = 0; i < count; i++)
                 {
                     IIRfTagEvent_SinkHelper helper = (IIRfTagEvent_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -314,7 +314,7 @@ namespace QuaveNia
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers?.Count ?? 0;
                 for (int i = 0; i < count; i++)
                 {
                     IIRfTagEvent_SinkHelper helper = (IIRfTagEvent_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -343,7 +343,7 @@ namespace QuaveNia
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers?.Count ?? 0;
                 for (int i = 0; i < count; i++)
                 {
                     IIRfTagEvent_SinkHelper helper = (IIRfTagEvent_SinkHelper) this.m_aEventSinkHelpers[i];
@@ -372,7 +372,7 @@ namespace QuaveNia
             Monitor.Enter(this);
             try
             {
-                int count = this.m_aEventSinkHelpers.Count;
+                int count = this.m_aEventSinkHelpers?.Count ?? 0;
                 for (int i = 0; i < count; i++)
                 {
                     IIRfTagEvent_SinkHelper helper = (IIRfTagEvent_SinkHelper) this.m_aEventSinkHelpers[i];

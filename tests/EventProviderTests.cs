@@ -90,6 +90,23 @@ public class EventProviderTests
     }
 
     [Fact]
+    public void DetachingWithNoSinkListedDoesNothing()
+    {
+        this.events.SetError -= Error;
+        this.events.GetSystemInfo += Info;
+        this.events.GetSystemInfo -= Info;
+
+        this.events.SetError -= Error;
+        this.events.SetDataSourceValue -= (item, value) => false;
+        this.events.GetSystemInfo -= Info;
+        this.events.GetDataSourceValue -= (object item, ref object value) => false;
+        this.events.GetDataSourceDesc -= (item, format) => format;
+
+        Assert.Single(this.tag.ConnectionPoints);
+        Assert.Empty(this.Point.Sinks);
+    }
+
+    [Fact]
     public void AHandlerAttachedTwiceNeedsTwoDetaches()
     {
         this.events.GetSystemInfo += Info;
