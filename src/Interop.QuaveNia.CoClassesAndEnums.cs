@@ -9,14 +9,14 @@ namespace QuaveNia
     
     
     /// <summary>
-    /// 4096 marks the interface dispatchable, and InterfaceType 2 makes it IDispatch only, so every
-    /// call goes through Invoke by DispId. The order of members means nothing here. The DispId
-    /// numbers do, and they must match the registered type library.
+    /// FDispatchable marks the interface dispatchable, and InterfaceIsIDispatch makes it IDispatch
+    /// only, so every call goes through Invoke by DispId. The order of members means nothing here.
+    /// The DispId numbers do, and they must match the registered type library.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(4096)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
     [GuidAttribute("62714E2F-1F07-40FE-AEFF-0A18E6D88E6E")]
     [ComImport()]
-    [InterfaceTypeAttribute(((short)(2)))]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IITagBlock
     {
         
@@ -68,15 +68,15 @@ namespace QuaveNia
     /// </summary>
     [GuidAttribute("00020400-0000-0000-C000-000000000046")]
     [ComImport()]
-    [InterfaceTypeAttribute(((short)(2)))]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface BlockField
     {
     }
     
-    [TypeLibTypeAttribute(((short)(4096)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FDispatchable)]
     [GuidAttribute("9D5C40F4-E0A9-4032-AA26-04054F8C3D82")]
     [ComImport()]
-    [InterfaceTypeAttribute(((short)(2)))]
+    [InterfaceTypeAttribute(ComInterfaceType.InterfaceIsIDispatch)]
     public interface IITagProperty
     {
         
@@ -117,11 +117,11 @@ namespace QuaveNia
     }
     
     /// <summary>
-    /// TypeLibType 2 marks a creatable coclass. With ComImport, calling new on this type asks COM
+    /// FCanCreate marks a creatable coclass. With ComImport, calling new on this type asks COM
     /// for the class by the Guid below, and that fails with a COMException when the class isn't
     /// registered on the machine. The runtime's interop layer supplies the extern bodies.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("1B7011B9-B83B-4756-9D3D-AE03D9FB87B9")]
     [ComImport()]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
@@ -162,7 +162,7 @@ namespace QuaveNia
     /// The Guid is the class id. The method set and DispIds mirror IITagBlock exactly, since calls
     /// through the class and through the interface must reach the same member.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("C529C61A-500D-4569-9B35-E4F980252240")]
     [ComImport()]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
@@ -215,7 +215,7 @@ namespace QuaveNia
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
     [ComSourceInterfacesAttribute("QuaveNia.IIRfTagEvent\0\0")]
     [GuidAttribute("3046404B-0257-450E-B6B1-D4783F7C75AE")]
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [ComImport()]
     public class RfTagClass : IIRfTag, RfTag, IIRfTagEvent_Event
     {
@@ -418,7 +418,7 @@ namespace QuaveNia
     /// This class mirrors IITagProperty with identical DispIds, which must stay in step with that
     /// interface.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("15E36766-B8AE-4D97-AF3F-1120E736A3EF")]
     [ComImport()]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
@@ -457,7 +457,7 @@ namespace QuaveNia
     /// This is a factory coclass. GetNew makes a tag for an enumRfTagID, and GetNewFromStream makes
     /// one from a stream object.
     /// </summary>
-    [TypeLibTypeAttribute(((short)(2)))]
+    [TypeLibTypeAttribute(TypeLibTypeFlags.FCanCreate)]
     [GuidAttribute("0E07504B-DE55-426B-9DCA-D066AF5F2092")]
     [ComImport()]
     [ClassInterfaceAttribute(ClassInterfaceType.None)]
