@@ -109,14 +109,9 @@ namespace QuaveNia
 
         private void Init()
         {
-            UCOMIConnectionPoint point;
-            Guid iID = new Guid(new byte[] { 
-                0x9d, 0x21, 0x44, 0xe9, 0xb3, 0x60, 0x31, 0x40, 150, 0xf6, 0xf3, 10, 0xe8, 0xee, 0x7a, 0xb1
-             });
-            // FindConnectionPoint selects the outgoing interface by the id built above. The cast
-            // that follows only retypes the out value.
-            this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out point);
-            this.m_ConnectionPoint = (UCOMIConnectionPoint) point;
+            Guid iID = typeof(IIRfTagEvent).GUID;
+            // FindConnectionPoint selects the outgoing interface, IIRfTagEvent, by its id.
+            this.m_ConnectionPointContainer.FindConnectionPoint(ref iID, out this.m_ConnectionPoint);
             // A new empty list is created on every Init, matching the fresh connection point.
             // Sinks from a previous connection point were all removed before it was released.
             this.m_aEventSinkHelpers = new ArrayList();
