@@ -131,14 +131,11 @@ namespace QuaveNia
                     this.Init();
                 }
                 IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                int pdwCookie = 0;
                 // Each handler gets its own sink and its own Advise, so the component holds one
                 // subscription per handler and calls every sink. Sinks whose delegate for a
-                // callback is null answer false or null for it.
-                this.m_ConnectionPoint.Advise(o, out pdwCookie);
-                // The cookie is kept on the sink because Unadvise needs it to drop exactly this
-                // subscription.
-                o.m_dwCookie = pdwCookie;
+                // callback is null answer false or null for it. The cookie is kept on the sink
+                // because Unadvise needs it to drop exactly this subscription.
+                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
                 // The delegate is assigned after Advise. A callback arriving in between sees null
                 // and returns the default answer.
                 o.m_SetErrorDelegate = handler;
@@ -160,9 +157,7 @@ namespace QuaveNia
                     this.Init();
                 }
                 IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(o, out pdwCookie);
-                o.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
                 o.m_SetDataSourceValueDelegate = handler;
                 this.m_aEventSinkHelpers.Add(o);
             }
@@ -182,9 +177,7 @@ namespace QuaveNia
                     this.Init();
                 }
                 IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(o, out pdwCookie);
-                o.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
                 o.m_GetSystemInfoDelegate = handler;
                 this.m_aEventSinkHelpers.Add(o);
             }
@@ -204,9 +197,7 @@ namespace QuaveNia
                     this.Init();
                 }
                 IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(o, out pdwCookie);
-                o.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
                 o.m_GetDataSourceValueDelegate = handler;
                 this.m_aEventSinkHelpers.Add(o);
             }
@@ -226,9 +217,7 @@ namespace QuaveNia
                     this.Init();
                 }
                 IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                int pdwCookie = 0;
-                this.m_ConnectionPoint.Advise(o, out pdwCookie);
-                o.m_dwCookie = pdwCookie;
+                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
                 o.m_GetDataSourceDescDelegate = handler;
                 this.m_aEventSinkHelpers.Add(o);
             }
