@@ -51,15 +51,8 @@ namespace QuaveNia
         /// <summary>
         /// With no handler this returns null, which is marshaled back as a null BSTR.
         /// </summary>
-        public string GetSystemInfo(int group, string format)
-        {
-            string str = null;
-            if (this.m_GetSystemInfoDelegate != null)
-            {
-                str = this.m_GetSystemInfoDelegate(group, format);
-            }
-            return str;
-        }
+        public string GetSystemInfo(int group, string format) =>
+            (this.m_GetSystemInfoDelegate != null) ? this.m_GetSystemInfoDelegate(group, format) : null;
 
         /// <summary>
         /// As with SetError, a missing handler yields false, and the handler supplies the value
@@ -71,15 +64,8 @@ namespace QuaveNia
         /// <summary>
         /// With no handler this returns null.
         /// </summary>
-        public string GetDataSourceDesc(object item, string format)
-        {
-            string str = null;
-            if (this.m_GetDataSourceDescDelegate != null)
-            {
-                str = this.m_GetDataSourceDescDelegate(item, format);
-            }
-            return str;
-        }
+        public string GetDataSourceDesc(object item, string format) =>
+            (this.m_GetDataSourceDescDelegate != null) ? this.m_GetDataSourceDescDelegate(item, format) : null;
     }
 
     internal sealed partial class IIRfTagEvent_EventProvider : IIRfTagEvent_Event, IDisposable
