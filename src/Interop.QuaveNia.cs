@@ -409,8 +409,8 @@ namespace QuaveNia
         [DispId(13)]
         void BoundingRect(int rect);
         /// <summary>
-        /// The getter and setter share dispatch id 16 (0x10), which together form one property
-        /// indexed by LinkedObjectName. For the setter, p1 is the value being assigned.
+        /// The getter and setter share dispatch id 16 and together form one property indexed by
+        /// LinkedObjectName. For the setter, p1 is the value being assigned.
         /// </summary>
         [DispId(16)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -419,53 +419,53 @@ namespace QuaveNia
         string get_BlocksValueWithLinkedObject([MarshalAs(UnmanagedType.BStr)] string LinkedObjectName);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [SpecialName]
-        [DispId(0x10)]
+        [DispId(16)]
         void set_BlocksValueWithLinkedObject([MarshalAs(UnmanagedType.BStr)] string LinkedObjectName, [MarshalAs(UnmanagedType.BStr)] string p1);
         /// <summary>
         /// This takes a file name instead of the stream that Serialize uses. The Storing flag is
         /// passed as an int.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x11)]
+        [DispId(17)]
         bool SourceFile([In, MarshalAs(UnmanagedType.BStr)] string FileName, [In] int Storing);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x12)]
+        [DispId(18)]
         void RenameLinkedObject([In, MarshalAs(UnmanagedType.BStr)] string OldName, [In, MarshalAs(UnmanagedType.BStr)] string NewName);
         /// <summary>
         /// Size, the supported attribute and data-type flags, and Range are passed to the component
         /// unchanged, and the int result is the component's return value.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x15)]
+        [DispId(21)]
         int AppendBlock([MarshalAs(UnmanagedType.BStr)] string Name, [In] int Size, [In] enumRfTagBlockAttribute SupportedAttributes, [In] enumRfTagBlockDataType SupportedDataTypes, [In] int Range);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x16)]
+        [DispId(22)]
         int DeleteBlock([In] int Index, [In] int Range);
         /// <summary>
         /// Entries is passed as a single BSTR, and ID, DataType, Flags and Range go through
         /// unchanged as ints.
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x17)]
+        [DispId(23)]
         int AppendProperty([MarshalAs(UnmanagedType.BStr)] string Name, [In] int ID, [In] int DataType, [In] enumRfTagCtrlType CtrlType, [MarshalAs(UnmanagedType.BStr)] string Entries, [In] int Flags, [In] int Range);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x18)]
+        [DispId(24)]
         int DeleteProperty([In] int Index, [In] int Range);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x1c)]
+        [DispId(28)]
         void ClearAllBlocksStoredValues();
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x1d)]
+        [DispId(29)]
         bool StoreBlocksValues([In] int Index);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [DispId(30)]
         bool RestoreBlocksValues([In] int Index);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
-        [DispId(0x1f)]
+        [DispId(31)]
         void UpdateData(int Retrieve);
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.BStr)]
-        [DispId(0x20)]
+        [DispId(32)]
         string GetLinkedObjectInfo([MarshalAs(UnmanagedType.Struct)] object item, [MarshalAs(UnmanagedType.BStr)] string format);
     }
 
