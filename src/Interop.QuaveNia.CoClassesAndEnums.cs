@@ -776,10 +776,6 @@ namespace QuaveNia
     }
     
     /// <summary>
-    /// ShowDialog and EndDialog take these values. None is 0, which is also the default for an
-    /// unset field.
-    /// </summary>
-    /// <summary>
     /// The component's tag and property ids are not in these files, so these two enums declare
     /// no members: a caller casts the component's number, which crosses COM as an int.
     /// </summary>
@@ -791,6 +787,10 @@ namespace QuaveNia
     {
     }
     
+    /// <summary>
+    /// ShowDialog and EndDialog take these values. None is 0, which is also the default for an
+    /// unset field.
+    /// </summary>
     public enum enumRfTagDlg
     {
         
