@@ -116,16 +116,16 @@ namespace QuaveNia
                 {
                     this.Init();
                 }
-                IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
+                IIRfTagEvent_SinkHelper helper = new IIRfTagEvent_SinkHelper();
                 // Each handler gets its own sink and its own Advise, so the component holds one
                 // subscription per handler and calls every sink. Sinks whose delegate for a
                 // callback is null answer false or null for it. The cookie is kept on the sink
                 // because Unadvise needs it to drop exactly this subscription.
-                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
                 // The delegate is assigned after Advise. A callback arriving in between sees null
                 // and returns the default answer.
-                o.m_SetErrorDelegate = handler;
-                this.m_aEventSinkHelpers.Add(o);
+                helper.m_SetErrorDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -142,10 +142,10 @@ namespace QuaveNia
                 {
                     this.Init();
                 }
-                IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
-                o.m_SetDataSourceValueDelegate = handler;
-                this.m_aEventSinkHelpers.Add(o);
+                IIRfTagEvent_SinkHelper helper = new IIRfTagEvent_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_SetDataSourceValueDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -162,10 +162,10 @@ namespace QuaveNia
                 {
                     this.Init();
                 }
-                IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
-                o.m_GetSystemInfoDelegate = handler;
-                this.m_aEventSinkHelpers.Add(o);
+                IIRfTagEvent_SinkHelper helper = new IIRfTagEvent_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_GetSystemInfoDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -182,10 +182,10 @@ namespace QuaveNia
                 {
                     this.Init();
                 }
-                IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
-                o.m_GetDataSourceValueDelegate = handler;
-                this.m_aEventSinkHelpers.Add(o);
+                IIRfTagEvent_SinkHelper helper = new IIRfTagEvent_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_GetDataSourceValueDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
@@ -202,10 +202,10 @@ namespace QuaveNia
                 {
                     this.Init();
                 }
-                IIRfTagEvent_SinkHelper o = new IIRfTagEvent_SinkHelper();
-                this.m_ConnectionPoint.Advise(o, out o.m_dwCookie);
-                o.m_GetDataSourceDescDelegate = handler;
-                this.m_aEventSinkHelpers.Add(o);
+                IIRfTagEvent_SinkHelper helper = new IIRfTagEvent_SinkHelper();
+                this.m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+                helper.m_GetDataSourceDescDelegate = handler;
+                this.m_aEventSinkHelpers.Add(helper);
             }
             finally
             {
