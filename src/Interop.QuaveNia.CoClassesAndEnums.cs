@@ -281,7 +281,7 @@ namespace QuaveNia
         [DispIdAttribute(16)]
         [SpecialName]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
-        public virtual extern void set_BlocksValueWithLinkedObject([MarshalAs(UnmanagedType.BStr)] string LinkedObjectName, [MarshalAs(UnmanagedType.BStr)] string p1);
+        public virtual extern void set_BlocksValueWithLinkedObject([MarshalAs(UnmanagedType.BStr)] string LinkedObjectName, [MarshalAs(UnmanagedType.BStr)] string Value);
         
         [DispIdAttribute(17)]
         [MethodImplAttribute(MethodImplOptions.PreserveSig | MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]

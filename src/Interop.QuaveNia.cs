@@ -410,7 +410,7 @@ namespace QuaveNia
         void BoundingRect(int rect);
         /// <summary>
         /// The getter and setter share dispatch id 16 and together form one property indexed by
-        /// LinkedObjectName. For the setter, p1 is the value being assigned.
+        /// LinkedObjectName. For the setter, Value is the value being assigned.
         /// </summary>
         [DispId(16)]
         [return: MarshalAs(UnmanagedType.BStr)]
@@ -420,7 +420,7 @@ namespace QuaveNia
         [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig, MethodCodeType=MethodCodeType.Runtime)]
         [SpecialName]
         [DispId(16)]
-        void set_BlocksValueWithLinkedObject([MarshalAs(UnmanagedType.BStr)] string LinkedObjectName, [MarshalAs(UnmanagedType.BStr)] string p1);
+        void set_BlocksValueWithLinkedObject([MarshalAs(UnmanagedType.BStr)] string LinkedObjectName, [MarshalAs(UnmanagedType.BStr)] string Value);
         /// <summary>
         /// This takes a file name instead of the stream that Serialize uses. The Storing flag is
         /// passed as an int.
